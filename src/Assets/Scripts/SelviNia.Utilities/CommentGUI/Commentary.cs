@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace SelviNia.Utilities
+{
+    public class Commentary: MonoBehaviour
+    {
+    }
+}
