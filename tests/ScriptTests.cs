@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using SelviNia.AddressableUtilities;
+using SelviNia.Utilities;
 using UnityEngine;
 using Xunit;
 
@@ -30,5 +31,12 @@ public class ScriptTests
         Console.SetOut(output);
         Program.Run(new OnStartLoadScene());
         Assert.Contains("GameScene", output.ToString());
+    }
+
+    [Fact]
+    public void CommentaryPresetSerializesItsComments()
+    {
+        var comments = new Comment[1];
+        Assert.Same(comments, new CommentaryPreset(comments).comments);
     }
 }

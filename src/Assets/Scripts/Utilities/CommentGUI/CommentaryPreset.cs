@@ -4,7 +4,7 @@ namespace SelviNia.Utilities
     public class CommentaryPreset: ScriptableObject
     {
         [SerializeField] public Comment[] comments;
-        public Comment[] Comments { get; set; }
+        public Comment[] Comments { get => comments; set => comments = value; }
 
         public CommentaryPreset(Comment[] comments)
         {
