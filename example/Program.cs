@@ -1,4 +1,4 @@
-// The start: does the engine's part for a scene of the scripts, as Unity does when it loads one.
+// Example: does the engine's part for a scene of the scripts, as Unity does when it loads one.
 using System;
 using System.Collections;
 using System.Reflection;
